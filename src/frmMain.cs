@@ -141,8 +141,9 @@ namespace VitalSignManager
         }
         private void frmMain_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // call the Exit method, to give the user a chance to change their mind.
-            Exit();
+            // call the Exit method, to give the user a chance to change their mind,
+            // unless they already have (Application.Exit raises this event again).
+            if (!closing) Exit();
             // check if we should close the form or if the user cancelled the operation
             if (!closing) e.Cancel = true;
         }
@@ -434,8 +435,7 @@ namespace VitalSignManager
                     try
                     {
                         // email the developers
-                        SmtpClient client = new SmtpClient(System.Environment.MachineName);
-                        client.Host = "smtp.comcast.net";
+                        SmtpClient client = new SmtpClient();
                         client.Send(new MailMessage("VitalSignManager@application.example", "developer@mail.example", "Vital Sign Manager", frm.rtbComments.Text));
                         MessageBox.Show("Thank you very much for your feedback!", Globals.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }

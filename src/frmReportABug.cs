@@ -1,0 +1,17 @@
+namespace VitalSignManager {
+    using System;
+    using System.Windows.Forms;
+
+    public class frmReportABug : frmDialog {
+        public RichTextBox rtbComments;
+
+        public frmReportABug() : base("Send Feedback") {
+            this.AddRow(null, new Label()).Text = "Your comments, or the bug that you found:";
+            this.rtbComments = new RichTextBox();
+            this.rtbComments.Height = 140;
+            this.AddRow(null, this.rtbComments);
+            this.AddButtons("Send", "Cancel");
+        }
+
+    }
+}
