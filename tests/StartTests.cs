@@ -82,8 +82,9 @@ namespace VitalSignManager.Tests {
             user.Said.Clear();
             user.Do(() => {
                 // The next start, maximized and left without logging on. Mono 6.8 on 64 bits misreads
-                // the maximized state of a window once shown, so this one is not.
+                // the maximized state of a window once shown, so this one has its handle but is not shown.
                 frmMain main = new frmMain();
+                Assert.NotEqual(IntPtr.Zero, main.Handle);
                 main.WindowState = FormWindowState.Maximized;
                 user.Answer(User.Press(DialogResult.Yes));
                 main.Close();

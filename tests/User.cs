@@ -1,5 +1,6 @@
 namespace VitalSignManager.Tests {
     using System;
+    using System.Collections.Concurrent;
     using System.Collections.Generic;
     using System.IO;
     using System.Linq;
@@ -17,6 +18,18 @@ namespace VitalSignManager.Tests {
         public readonly List<string> Said = new List<string>();
         private readonly Queue<Action<Form>> answers = new Queue<Action<Form>>();
 
+        /// <summary>
+        /// The jobs run one after another on one thread, as the program's do: Mono hands an
+        /// Application.Exit to the thread that first showed a window.
+        /// </summary>
+        private static readonly BlockingCollection<Action> Jobs = new BlockingCollection<Action>();
+
+        static User() {
+            Thread thread = new Thread(() => { foreach (Action job in Jobs.GetConsumingEnumerable()) job(); });
+            thread.IsBackground = true;
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+        }
         public User() {
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()));
         }
@@ -30,7 +43,8 @@ namespace VitalSignManager.Tests {
         }
         public void Do(Action job) {
             Exception error = null;
-            Thread thread = new Thread(() => {
+            ManualResetEvent done = new ManualResetEvent(false);
+            Jobs.Add(() => {
                 Form last = null;
                 System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
                 timer.Interval = 50;
@@ -45,13 +59,14 @@ namespace VitalSignManager.Tests {
                 };
                 timer.Start();
                 try { job(); } catch (Exception e) { error = e; }
-                timer.Stop();
+                timer.Dispose();
                 foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) form.Dispose();
+                // Drops the quit messages that an Application.Exit left for the next message loop; each
+                // DoEvents stops at one, and an Exit leaves two.
+                for (int i = 0; i < 3; i++) Application.DoEvents();
+                done.Set();
             });
-            thread.IsBackground = true;
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            if (!thread.Join(60000)) throw new TimeoutException("The job did not end.");
+            if (!done.WaitOne(60000)) throw new TimeoutException("The job did not end.");
             if (error != null) throw new Exception("The job failed.", error);
         }
 
