@@ -9,7 +9,7 @@ namespace VitalSignManager {
 
         public frmEventHelp() : base("Event Help") {
             Label lblHelp = new Label();
-            lblHelp.Height = 150;
+            lblHelp.Height = 120;
             lblHelp.Text = "Each event records one set of readings:\n\n"
                 + "Time: when the readings were taken.\n"
                 + "Blood Pressure: systolic over diastolic, in mmHg (e.g. 120/80).\n"

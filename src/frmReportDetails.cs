@@ -12,6 +12,7 @@ namespace VitalSignManager {
         public Label lblDate;
         public Label lblShortDescription;
         public TextBox tbComments;
+        private Label lblComments;
         private ListView lvEvents;
         private FlowLayoutPanel pnlAddEvent;
         private TextBox tbTime;
@@ -84,6 +85,7 @@ namespace VitalSignManager {
         private void InitializeComponent() {
             this.lblDate = new System.Windows.Forms.Label();
             this.lblShortDescription = new System.Windows.Forms.Label();
+            this.lblComments = new System.Windows.Forms.Label();
             this.tbComments = new System.Windows.Forms.TextBox();
             this.lvEvents = new System.Windows.Forms.ListView();
             this.pnlAddEvent = new System.Windows.Forms.FlowLayoutPanel();
@@ -98,6 +100,11 @@ namespace VitalSignManager {
             // lblShortDescription
             // 
             this.lblShortDescription.Dock = System.Windows.Forms.DockStyle.Top;
+            // 
+            // lblComments
+            // 
+            this.lblComments.Dock = System.Windows.Forms.DockStyle.Top;
+            this.lblComments.Text = "Comments:";
             // 
             // tbComments
             // 
@@ -122,7 +129,7 @@ namespace VitalSignManager {
             // pnlAddEvent
             // 
             this.pnlAddEvent.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.pnlAddEvent.Height = 64;
+            this.pnlAddEvent.AutoSize = true;
             this.tbTime = this.AddEventField("Time:", new TextBox(), 60);
             this.tbBloodPressure = this.AddEventField("Blood Pressure:", new TextBox(), 60);
             this.nudHeartRate = this.AddEventField("Heart Rate:", new NumericUpDown(), 50);
@@ -142,6 +149,7 @@ namespace VitalSignManager {
             this.Controls.Add(this.lvEvents);
             this.Controls.Add(this.pnlAddEvent);
             this.Controls.Add(this.tbComments);
+            this.Controls.Add(this.lblComments);
             this.Controls.Add(this.lblShortDescription);
             this.Controls.Add(this.lblDate);
             this.ResumeLayout(false);
