@@ -5,10 +5,7 @@ namespace VitalSignManager {
     public class frmAbout : frmDialog {
 
         public frmAbout() : base("About " + Globals.ApplicationName) {
-            Label lblAbout = new Label();
-            lblAbout.Height = 40;
-            lblAbout.Text = Globals.ApplicationName + "\nVersion " + Application.ProductVersion;
-            this.AddRow(null, lblAbout);
+            this.AddText(Globals.ApplicationName + "\nVersion " + Application.ProductVersion, 40);
             this.AddButtons("OK", null);
         }
 

@@ -39,6 +39,15 @@ namespace VitalSignManager {
             return box;
         }
         /// <summary>
+        /// Adds a row of text, as high as given.
+        /// </summary>
+        protected Label AddText(string text, int height) {
+            Label lblText = new Label();
+            lblText.Height = height;
+            lblText.Text = text;
+            return this.AddRow(null, lblText);
+        }
+        /// <summary>
         /// Adds the buttons under the rows: OK, and Cancel unless it is null.
         /// </summary>
         protected Button AddButtons(string ok, string cancel) {

@@ -8,16 +8,13 @@ namespace VitalSignManager {
     public class frmEventHelp : frmDialog {
 
         public frmEventHelp() : base("Event Help") {
-            Label lblHelp = new Label();
-            lblHelp.Height = 120;
-            lblHelp.Text = "Each event records one set of readings:\n\n"
+            this.AddText("Each event records one set of readings:\n\n"
                 + "Time: when the readings were taken.\n"
                 + "Blood Pressure: systolic over diastolic, in mmHg (e.g. 120/80).\n"
                 + "Heart Rate: beats per minute.\n"
                 + "Respiratory Rate: breaths per minute.\n"
                 + "SpO2: the oxygen saturation of the blood, in percent.\n"
-                + "Comments: anything else worth noting.";
-            this.AddRow(null, lblHelp);
+                + "Comments: anything else worth noting.", 120);
             this.AddButtons("OK", null);
         }
 

@@ -6,7 +6,7 @@ namespace VitalSignManager {
         public RichTextBox rtbComments;
 
         public frmReportABug() : base("Send Feedback") {
-            this.AddRow(null, new Label()).Text = "Your comments, or the bug that you found:";
+            this.AddText("Your comments, or the bug that you found:", 23);
             this.rtbComments = new RichTextBox();
             this.rtbComments.Height = 140;
             this.AddRow(null, this.rtbComments);

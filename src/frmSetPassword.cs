@@ -6,7 +6,7 @@ namespace VitalSignManager {
         public TextBox tbPassword;
 
         public frmSetPassword() : base("Set Password") {
-            this.AddRow(null, new Label()).Text = "Set the password that you will log on with.";
+            this.AddText("Set the password that you will log on with.", 23);
             this.tbPassword = this.AddRow("Password:", new TextBox());
             this.tbPassword.PasswordChar = '*';
             this.AddButtons("OK", "Cancel");
