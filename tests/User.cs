@@ -9,9 +9,9 @@ namespace VitalSignManager.Tests {
     using System.Windows.Forms;
 
     /// <summary>
-    /// Does the program's jobs as a user does: each job on a thread of its own, with a data folder
-    /// of its own for the test, answering each dialog that opens with the next answer given (one
-    /// left without an answer is cancelled), and noting what each dialog said.
+    /// Does the program's jobs as a user does: on the program's one thread, with a data folder of
+    /// its own for the test, answering each dialog that opens with the next answer given (one left
+    /// without an answer is cancelled), and noting what each dialog said.
     /// </summary>
     public class User {
         public const string Secret = "secret";
