@@ -6,7 +6,9 @@ namespace VitalSignManager {
 
         [STAThread]
         public static void Main() {
-            Application.Run(new frmMain());
+            frmMain main = new frmMain();
+            // a first start whose password was not set ends here: frmMain's Application.Exit comes before any message loop
+            if (!Globals.FirstBoot) Application.Run(main);
         }
 
     }

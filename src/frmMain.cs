@@ -435,8 +435,9 @@ namespace VitalSignManager
                     try
                     {
                         // email the developers
-                        SmtpClient client = new SmtpClient();
-                        client.Send(new MailMessage("VitalSignManager@application.example", "developer@mail.example", "Vital Sign Manager", frm.rtbComments.Text));
+                        using (SmtpClient client = new SmtpClient())
+                        using (MailMessage message = new MailMessage("VitalSignManager@application.example", "developer@mail.example", "Vital Sign Manager", frm.rtbComments.Text))
+                            client.Send(message);
                         MessageBox.Show("Thank you very much for your feedback!", Globals.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
                     catch (Exception e) { MessageBox.Show("An error has occurred: " + e.Message, Globals.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Stop); }

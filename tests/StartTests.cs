@@ -26,12 +26,14 @@ namespace VitalSignManager.Tests {
         [Fact]
         public void CancellingTheFirstPasswordEndsTheProgram() {
             User user = new User();
+            bool shown = false;
             user.Do(() => {
-                user.Answer(User.Press(DialogResult.Cancel));
+                user.Answer(form => { frmMain.FORM_MAIN.VisibleChanged += (s, e) => shown = true; User.Press(DialogResult.Cancel)(form); });
                 Program.Main();
             });
             Assert.Equal(new[] { "Set Password" }, user.Said);
             Assert.True(Globals.FirstBoot);
+            Assert.False(shown);
         }
 
         [Fact]
