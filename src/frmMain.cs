@@ -16,7 +16,7 @@ namespace VitalSignManager
 	/// </summary>
 	public class frmMain : System.Windows.Forms.Form
 	{
-        #region Clip: Fields
+        #region Fields
         private System.Windows.Forms.MenuStrip mainMenu;
         private System.Windows.Forms.ToolStripMenuItem fileToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem logonToolStripMenuItem;
@@ -53,7 +53,7 @@ namespace VitalSignManager
         private System.Windows.Forms.ToolStripMenuItem normalVitalSignsToolStripMenuItem;
         #endregion
 
-        #region Clip: Members
+        #region Members
         /// <summary>
         /// these global variables are easy accessible
         /// to all clasess in this namespace
@@ -64,7 +64,7 @@ namespace VitalSignManager
         public ArrayList ReportsList = null;        // list of reports (Report objects)
         #endregion
 
-        #region Clip: Constructors
+        #region Constructors
         public frmMain()
 		{
 			//
@@ -115,7 +115,7 @@ namespace VitalSignManager
 		}
         #endregion
 
-        #region Clip: EventHandlers
+        #region EventHandlers
         private void lvReports_ItemActivate(object sender, EventArgs e)
         {
             if (lvReports.SelectedItems.Count == 1) ViewReportDetails((Report)lvReports.SelectedItems[0].Tag);   
@@ -167,7 +167,7 @@ namespace VitalSignManager
         }
         #endregion
 
-        #region Clip: Methods
+        #region Methods
         /// <summary>
         /// if closing, exit, otherwise give the user a chance to cancel abortion
         /// </summary>
@@ -361,7 +361,7 @@ namespace VitalSignManager
         }
         #endregion
 
-        #region Clip: MenuItems
+        #region MenuItems
         private void exitToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             Application.Exit();
@@ -565,7 +565,7 @@ namespace VitalSignManager
             frmNormalVitalSigns frm = new frmNormalVitalSigns(); frm.ShowDialog(this);
         }
         #endregion
-        #region Clip: Windows Forms Designer
+        #region Windows Forms Designer
         /// <summary>
         /// Required designer variable.
         /// </summary>
