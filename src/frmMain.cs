@@ -85,19 +85,19 @@ namespace VitalSignManager
 			if (Globals.FirstBoot)
 			{
 				// setting new password, as this is the first boot
-				frmSetPassword frm02 = new frmSetPassword();
-				if (frm02.ShowDialog(this) == DialogResult.OK)
+				frmSetPassword frmPassword = new frmSetPassword();
+				if (frmPassword.ShowDialog(this) == DialogResult.OK)
 				{
 					// subscribe to the encryption class
-					RC4Engine d1 = new RC4Engine();
+					RC4Engine rc4 = new RC4Engine();
 					// set the key
-					d1.EncryptionKey = Globals.EncryptionKey;
+					rc4.EncryptionKey = Globals.EncryptionKey;
 					// set the message you want to encrypt
-					d1.InClearText = frm02.tbPassword.Text;
+					rc4.InClearText = frmPassword.tbPassword.Text;
 					// encrypt the password
-					d1.Encrypt();	
+					rc4.Encrypt();	
 					// apply to the global variable
-					Globals.EncryptedPassword = d1.CryptedText;
+					Globals.EncryptedPassword = rc4.CryptedText;
 					
 					// its no longer the first boot
 					Globals.FirstBoot = false;
@@ -274,14 +274,14 @@ namespace VitalSignManager
         private bool CheckPassword(string password)
         {
             // first, decrypt our created password
-            RC4Engine d1 = new RC4Engine();
+            RC4Engine rc4 = new RC4Engine();
             // set the key
-            d1.EncryptionKey = Globals.EncryptionKey;
+            rc4.EncryptionKey = Globals.EncryptionKey;
             // set the message you want to encrypt or decrypt
-            d1.CryptedText = Globals.EncryptedPassword;
+            rc4.CryptedText = Globals.EncryptedPassword;
             // decrypt the password
-            d1.Decrypt();
-            if (d1.InClearText == password)
+            rc4.Decrypt();
+            if (rc4.InClearText == password)
                 // correct
                 return true;
             else
