@@ -379,15 +379,15 @@ namespace VitalSignManager
                 // auto-populate the new report with the current date.
 
                 string dt;
-                string cdt;
+                string mdt;
                 string ddt;
                 string ydt;
 
                 // get the current month
                 if (DateTime.Now.Month < 10)
-                    cdt = "0" + DateTime.Now.Month.ToString();
+                    mdt = "0" + DateTime.Now.Month.ToString();
                 else
-                    cdt = DateTime.Now.Month.ToString();
+                    mdt = DateTime.Now.Month.ToString();
 
                 // get the current day
                 if (DateTime.Now.Day < 10)
@@ -399,7 +399,7 @@ namespace VitalSignManager
                 ydt = DateTime.Now.Year.ToString().Substring(2);
                 
                 // format them all together
-                dt = cdt + "/" + ddt + "/" + ydt;
+                dt = mdt + "/" + ddt + "/" + ydt;
                 
                 // set to default starting date and time 
                 frm.tbDate.Text = dt; frm.tbShortDescription.Text = "";
