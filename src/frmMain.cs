@@ -550,7 +550,7 @@ namespace VitalSignManager
                     // remove the old report, and add a new one
                     report.ShortDescription = frm.tbDescription.Text;
                     report.Date = frm.tbDate.Text;
-                    DeleteReport((Report)lvReports.SelectedItems[0].Tag, false);
+                    DeleteReport(report, false);
                     ReportsList.Add(report);
                     UpdateReports();
                 }
